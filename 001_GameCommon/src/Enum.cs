@@ -497,5 +497,413 @@ namespace GameCommon
         /// </summary>
         [Description("蠢鸭")]
         StupidDuck = 78,
+
+        /// <summary>
+        /// 铜币
+        /// </summary>
+        [Description("铜币")]
+        copper = 79,
+
+        /// <summary>
+        /// 银币
+        /// </summary>
+        [Description("银币")]
+        silver = 80,
+
+        /// <summary>
+        /// 金币
+        /// </summary>
+        [Description("金币")]
+        gold = 81,
+
+        /// <summary>
+        /// 无尽铜币
+        /// </summary>
+        [Description("无尽铜币")]
+        infinity_copper = 82,
+
+        /// <summary>
+        /// 无尽银币
+        /// </summary>
+        [Description("无尽银币")]
+        infinity_silver = 83,
+
+        /// <summary>
+        /// 无尽金币
+        /// </summary>
+        [Description("无尽金币")]
+        infinity_gold = 84,
+
+        /// <summary>
+        /// 宝箱金币雨
+        /// </summary>
+        [Description("宝箱金币雨")]
+        Jbox_rain = 85,
+
+        /// <summary>
+        /// 能量宝箱
+        /// </summary>
+        [Description("能量宝箱")]
+        energyBox = 86,
+
+        /// <summary>
+        /// 推进器
+        /// </summary>
+        [Description("推进器")]
+        booster = 87,
+
+        /// <summary>
+        /// 弹簧
+        /// </summary>
+        [Description("弹簧")]
+        spring = 88,
+
+        /// <summary>
+        /// 石头
+        /// </summary>
+        [Description("石头")]
+        stone = 89,
+
+        /// <summary>
+        /// 地面怪
+        /// </summary>
+        [Description("地面怪")]
+        groundMonster = 90,
+
+        /// <summary>
+        /// 红色山丘
+        /// </summary>
+        [Description("红色山丘")]
+        redMountain = 91,
+
+        /// <summary>
+        /// 全洞
+        /// </summary>
+        [Description("全洞")]
+        holeAll = 92,
+
+        /// <summary>
+        /// 底洞
+        /// </summary>
+        [Description("底洞")]
+        holeBottom = 93,
+
+        /// <summary>
+        /// 荆棘
+        /// </summary>
+        [Description("荆棘")]
+        thorn = 94,
+
+        /// <summary>
+        /// Boss
+        /// </summary>
+        [Description("Boss")]
+        boss = 95,
+
+        /// <summary>
+        /// 彩虹箱
+        /// </summary>
+        [Description("彩虹箱")]
+        rainbowBox = 96,
+
+        /// <summary>
+        /// 加速圈
+        /// </summary>
+        [Description("加速圈")]
+        boostCircle = 97,
+
+        /// <summary>
+        /// 飞轮
+        /// </summary>
+        [Description("飞轮")]
+        wheel = 98,
+
+        /// <summary>
+        /// 攀爬
+        /// </summary>
+        [Description("攀爬")]
+        climb = 99,
+
+        /// <summary>
+        /// 穿越通道
+        /// </summary>
+        [Description("穿越通道")]
+        trageenway = 100,
+
+        /// <summary>
+        /// 隧道出口
+        /// </summary>
+        [Description("隧道出口")]
+        tunnelExitHoler = 101,
+
+        /// <summary>
+        /// 场景入口
+        /// </summary>
+        [Description("场景入口")]
+        specialstartexit = 102,
+
+        /// <summary>
+        /// 镜头控制
+        /// </summary>
+        [Description("镜头控制")]
+        cameraControl = 103,
+
+        /// <summary>
+        /// 能量探测
+        /// </summary>
+        [Description("能量探测")]
+        energyDetect = 104,
+
+        /// <summary>
+        /// 强力护盾
+        /// </summary>
+        [Description("强力护盾")]
+        strongShield = 105,
+
+        /// <summary>
+        /// 加速前进
+        /// </summary>
+        [Description("加速前进")]
+        upSpeed = 106,
+
+        /// <summary>
+        /// 宝箱加速
+        /// </summary>
+        [Description("宝箱加速")]
+        Jbox_speedup = 107,
+
+        /// <summary>
+        /// 金币掉落
+        /// </summary>
+        [Description("金币掉落")]
+        fall = 108,
+
+        /// <summary>
+        /// 能量道具
+        /// </summary>
+        [Description("能量道具")]
+        EnergyProp = 109,
+
+        /// <summary>
+        /// 普通泡泡
+        /// </summary>
+        [Description("普通泡泡")]
+        normalBubble = 110,
+
+        /// <summary>
+        /// 神灯
+        /// </summary>
+        [Description("神灯")]
+        magicLamp = 111,
+
+        /// <summary>
+        /// 万圣节糖果
+        /// </summary>
+        [Description("万圣节糖果")]
+        hallowenCandy = 112,
+
+        /// <summary>
+        /// 墙
+        /// </summary>
+        [Description("墙")]
+        wall = 113,
+
+        /// <summary>
+        /// 冰块
+        /// </summary>
+        [Description("冰块")]
+        ice = 114,
+
+        /// <summary>
+        /// 玉龙珠
+        /// </summary>
+        [Description("玉龙珠")]
+        jadeDragonBall = 115,
+
+        /// <summary>
+        /// 荣耀勋章
+        /// </summary>
+        [Description("荣耀勋章")]
+        gloryMedal = 116,
+
+        /// <summary>
+        /// 独角兽之角
+        /// </summary>
+        [Description("独角兽之角")]
+        unicornHorn = 117,
+
+        /// <summary>
+        /// 硬化
+        /// </summary>
+        [Description("硬化")]
+        harden = 118,
+
+        /// <summary>
+        /// 斗篷
+        /// </summary>
+        [Description("斗篷")]
+        cloak = 119,
+
+        /// <summary>
+        /// 红魔
+        /// </summary>
+        [Description("红魔")]
+        redSatan = 120,
+
+        /// <summary>
+        /// 蓝魔
+        /// </summary>
+        [Description("蓝魔")]
+        blueSatan = 121,
+
+        /// <summary>
+        /// 创造者
+        /// </summary>
+        [Description("创造者")]
+        creator = 122,
+
+        /// <summary>
+        /// 幽灵天使
+        /// </summary>
+        [Description("幽灵天使")]
+        ghostAngel = 123,
+
+        /// <summary>
+        /// 竖障碍
+        /// </summary>
+        [Description("竖障碍")]
+        vertical = 124,
+
+        /// <summary>
+        /// 陷阱洞
+        /// </summary>
+        [Description("陷阱洞")]
+        trapHole = 125,
+
+        /// <summary>
+        /// 飞行陷阱
+        /// </summary>
+        [Description("飞行陷阱")]
+        flyTrap = 126,
+
+        /// <summary>
+        /// 卫星陷阱
+        /// </summary>
+        [Description("卫星陷阱")]
+        satelliteTrap = 127,
+
+        /// <summary>
+        /// 爱心陷阱
+        /// </summary>
+        [Description("爱心陷阱")]
+        loveHeartTrap = 128,
+
+        /// <summary>
+        /// 滚筒
+        /// </summary>
+        [Description("滚筒")]
+        roller = 129,
+
+        /// <summary>
+        /// 高滚筒
+        /// </summary>
+        [Description("高滚筒")]
+        highRoller = 130,
+
+        /// <summary>
+        /// 木桶
+        /// </summary>
+        [Description("木桶")]
+        barrel = 131,
+
+        /// <summary>
+        /// 地雷
+        /// </summary>
+        [Description("地雷")]
+        landmine = 132,
+
+        /// <summary>
+        /// 墙面
+        /// </summary>
+        [Description("墙面")]
+        wallFacade = 133,
+
+        /// <summary>
+        /// 新地雷
+        /// </summary>
+        [Description("新地雷")]
+        newLandmine = 134,
+
+        /// <summary>
+        /// 低地
+        /// </summary>
+        [Description("低地")]
+        lowLand = 135,
+
+        /// <summary>
+        /// 木栅栏
+        /// </summary>
+        [Description("木栅栏")]
+        woodenFence = 136,
+
+        /// <summary>
+        /// 火焰栅栏
+        /// </summary>
+        [Description("火焰栅栏")]
+        flameFence = 137,
+
+        /// <summary>
+        /// 怪光
+        /// </summary>
+        [Description("怪光")]
+        strangeLight = 138,
+
+        /// <summary>
+        /// 花
+        /// </summary>
+        [Description("花")]
+        flower = 139,
+
+        /// <summary>
+        /// 外墙
+        /// </summary>
+        [Description("外墙")]
+        facadeWall = 140,
+
+        /// <summary>
+        /// 高障碍
+        /// </summary>
+        [Description("高障碍")]
+        highObstacle = 141,
+
+        /// <summary>
+        /// 地板
+        /// </summary>
+        [Description("地板")]
+        floor = 142,
+
+        /// <summary>
+        /// 力场
+        /// </summary>
+        [Description("力场")]
+        forceField = 143,
+
+        /// <summary>
+        /// 低洼
+        /// </summary>
+        [Description("低洼")]
+        lowLying = 144,
+
+        /// <summary>
+        /// 高墙
+        /// </summary>
+        [Description("高墙")]
+        highWall = 145,
+
+        /// <summary>
+        /// 剑
+        /// </summary>
+        [Description("剑")]
+        sword = 146,
     }
 }

@@ -169,6 +169,26 @@ namespace GameCommon
         /// </summary>
         [System.ComponentModel.Description("合体")]
         UI_Fit,
+        [System.ComponentModel.Description("吃铜币")]
+        Eat_copper,
+        [System.ComponentModel.Description("吃银币")]
+        Eat_silver,
+        [System.ComponentModel.Description("吃金币")]
+        Eat_coin,
+        [System.ComponentModel.Description("拾取物品")]
+        EquipCheck,
+        [System.ComponentModel.Description("全速前进")]
+        Sfx1808C_full_speed,
+        [System.ComponentModel.Description("锁链")]
+        E8bitequip02Wav,
+        [System.ComponentModel.Description("隧道出口")]
+        E8bitequip03Wav,
+        [System.ComponentModel.Description("海边环境")]
+        Sfx1802_xiyangdu,
+        [System.ComponentModel.Description("森林环境")]
+        Sfx1804_senlin,
+        [System.ComponentModel.Description("Boss战")]
+        Sfx1806_Boss,
 
     }
 }

@@ -158,6 +158,16 @@ namespace GameCommon
 			CollectPetChip,	    //收集“1”个宠物碎片
 			CollectRobotProps,  //收集机器人极速模式所需道具50个
 			GetCombineRobot,    //获得“1”个机器人合体
+			TotalCoin,          //累计获得金币
+			IfTotalScoreReach,  //分数达到xx
+			TotalKillNum,       //累计消灭怪物
+			OutShield,          //弹开障碍
+			OutHpWith,          //掉入陷阱
+			Pass_The_Wheel,     //穿过飞轮
+			NewPathMove,        //进入穿越通道
+			Suspend,            //穿出隧道
+			PropMag,            //拾取吸铁石
+			Tough,              //拾取强力护盾
 			
 		}
 	}

@@ -378,7 +378,7 @@ public class G_BaseMode : FSMState<GameFlow>
         {
             pb.gameObject.AddComponent<ClimbingWallControl>().Begin(item);
         }
-        else if (item.InnerData.type == InteractItemType.blackHole)
+        else if (item.InnerData.type == InteractItemType.BlackHole)
         {
             IIParam_Move param = item.InnerData.GetParam<IIParam_Move>();
             // The GetComponent checks stop a second black hole or chain from stacking a control on
@@ -388,7 +388,7 @@ public class G_BaseMode : FSMState<GameFlow>
                 pb.gameObject.AddComponent<BlackHoleControl>().Begin(Helper.ToWorldPoints(item.transform, Helper.ToUnityVector3List(param.points)));
             }
         }
-        else if (item.InnerData.type == InteractItemType.chain)
+        else if (item.InnerData.type == InteractItemType.Chain)
         {
             IIParam_Move param = item.InnerData.GetParam<IIParam_Move>();
             if (param != null && pb.gameObject.GetComponent<ChainControl>() == null)
@@ -464,7 +464,7 @@ public class G_BaseMode : FSMState<GameFlow>
 
         // Magnet and energyDetect are separate ifs ahead of the else-if chain; they cannot also
         // match a later branch because each item has a single type.
-        if (item.InnerData.type == InteractItemType.magnet)
+        if (item.InnerData.type == InteractItemType.Magnet)
         {
             UIManager.UIEventNotify(UIEventType.ShowGameTip, "Magnet");
             pb.gameObject.AddComponent<MagnetControl>();
@@ -480,16 +480,16 @@ public class G_BaseMode : FSMState<GameFlow>
         }
 
 
-        if (item.InnerData.type == InteractItemType.shield)
+        if (item.InnerData.type == InteractItemType.Shield)
         {
             UIManager.UIEventNotify(UIEventType.ShowGameTip, "Shield");
-            pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.shield;
+            pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.harden;
             Object.Destroy(item.gameObject);
 
         }
         else if (item.InnerData.type == InteractItemType.strongShield)
         {
-            pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.strongShield;
+            pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.cloak;
             GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.Tough, 1);
             Object.Destroy(item.gameObject);
         }

@@ -59,7 +59,7 @@ public class G_BossMode : G_BaseMode
             }
         };
 
-        SceneAssetManager.Instance.LoadSceneGroup(GameCommon.SceneData.SceneType.BossScene, delegate ()
+        SceneAssetManager.Instance.LoadSceneGroup(GameCommon.SceneData.SceneType.Boss, delegate ()
         {
             this.OnBegin(owner);
             UIManager.Instance.CloseUI("UI_SplashScreen");
@@ -127,9 +127,9 @@ public class G_BossMode : G_BaseMode
         if (checking && Mathf.Abs(this.overrunDistance - this.totalDistance) < 60f)
         {
             checking = false;
-            if (SceneAssetManager.Instance.GetCacheCount(GameCommon.SceneData.SceneType.BossScene) > 2)
+            if (SceneAssetManager.Instance.GetCacheCount(GameCommon.SceneData.SceneType.Boss) > 2)
             {
-                SceneAssetManager.Instance.RemoveCache(GameCommon.SceneData.SceneType.BossScene, 0);
+                SceneAssetManager.Instance.RemoveCache(GameCommon.SceneData.SceneType.Boss, 0);
             }
             SceneAssetManager.Instance.LoadSceneAuto();
         }
@@ -139,10 +139,10 @@ public class G_BossMode : G_BaseMode
             return;
         }
 
-        // Leaves for Out_Main on boss death or once the 15 s exitTime has run down.
+        // Returns to the endless run on boss death or once the 15 s exitTime has run down.
         if (pb.FightingBoss.State == BossBehaviour.eBossState.Death || exitTime < 0)
         {
-            owner.SetState(State.Out_Main);
+            owner.SetState((long)GameStatus.ENDLESS);
         }
     }
 
@@ -156,7 +156,7 @@ public class G_BossMode : G_BaseMode
         // Unhooks the scene-ready callback before clearing boss scenes so that later loads do not
         // add to this mode's distance.
         SceneAssetManager.Instance.OnSceneReady = null;
-        SceneAssetManager.Instance.Clear(GameCommon.SceneData.SceneType.BossScene);
+        SceneAssetManager.Instance.Clear(GameCommon.SceneData.SceneType.Boss);
     }
 
     public override IEnumerator OnExitTransition(GameFlow owner)

@@ -48,7 +48,15 @@ public class ScenceInteractPlayerReceive : MonoBehaviour {
 		case GameCommon.InteractItemType.ice:
 		case GameCommon.InteractItemType.jadeDragonBall:
 		case GameCommon.InteractItemType.gloryMedal:
-		case GameCommon.InteractItemType.carrot:
+		case GameCommon.InteractItemType.Carrot:
+		case GameCommon.InteractItemType.copper:
+		case GameCommon.InteractItemType.silver:
+		case GameCommon.InteractItemType.gold:
+		case GameCommon.InteractItemType.infinity_copper:
+		case GameCommon.InteractItemType.infinity_silver:
+		case GameCommon.InteractItemType.infinity_gold:
+		case GameCommon.InteractItemType.Jbox_rain:
+		case GameCommon.InteractItemType.energyBox:
 			currentMode.OnGetPoint(scenceInteractItem);
 			break;
 			//道具
@@ -58,7 +66,15 @@ public class ScenceInteractPlayerReceive : MonoBehaviour {
 		case GameCommon.InteractItemType.redSatan:
 		case GameCommon.InteractItemType.blueSatan:
 		case GameCommon.InteractItemType.creator:
-		case GameCommon.InteractItemType.feather:
+		case GameCommon.InteractItemType.Feather:
+		case GameCommon.InteractItemType.Magnet:
+		case GameCommon.InteractItemType.energyDetect:
+		case GameCommon.InteractItemType.Shield:
+		case GameCommon.InteractItemType.strongShield:
+		case GameCommon.InteractItemType.upSpeed:
+		case GameCommon.InteractItemType.Jbox_speedup:
+		case GameCommon.InteractItemType.fall:
+		case GameCommon.InteractItemType.EnergyProp:
 		case GameCommon.InteractItemType.ghostAngel:
 			currentMode.OnGetItem(scenceInteractItem);
 			break;
@@ -74,6 +90,16 @@ public class ScenceInteractPlayerReceive : MonoBehaviour {
 		case GameCommon.InteractItemType.landmine:
 		case GameCommon.InteractItemType.wallFacade:
 		case GameCommon.InteractItemType.newLandmine:
+		case GameCommon.InteractItemType.booster:
+		case GameCommon.InteractItemType.spring:
+		case GameCommon.InteractItemType.stone:
+		case GameCommon.InteractItemType.groundMonster:
+		case GameCommon.InteractItemType.redMountain:
+		case GameCommon.InteractItemType.holeAll:
+		case GameCommon.InteractItemType.holeBottom:
+		case GameCommon.InteractItemType.thorn:
+		case GameCommon.InteractItemType.boss:
+		case GameCommon.InteractItemType.rainbowBox:
 			currentMode.OnMeetTrap(scenceInteractItem);
 			break;
 			//不会导致失败、不会触发得分的地图元素type
@@ -86,6 +112,15 @@ public class ScenceInteractPlayerReceive : MonoBehaviour {
 		case GameCommon.InteractItemType.highObstacle:
 		case GameCommon.InteractItemType.floor:
 		case GameCommon.InteractItemType.forceField:
+		case GameCommon.InteractItemType.boostCircle:
+		case GameCommon.InteractItemType.wheel:
+		case GameCommon.InteractItemType.climb:
+		case GameCommon.InteractItemType.BlackHole:
+		case GameCommon.InteractItemType.Chain:
+		case GameCommon.InteractItemType.trageenway:
+		case GameCommon.InteractItemType.tunnelExitHoler:
+		case GameCommon.InteractItemType.specialstartexit:
+		case GameCommon.InteractItemType.cameraControl:
 			currentMode.OnTriggerSomething(scenceInteractItem);
 			break;
 		default:

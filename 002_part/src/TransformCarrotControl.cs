@@ -79,7 +79,7 @@ public class TransformCarrotControl : MonoBehaviour
 							// one per 0.08 seconds.
 							if(isStart)
 							{
-								item.ChangeItemType(InteractItemType.carrot);
+								item.ChangeItemType(InteractItemType.Carrot);
 								DoFly (item);
 							}
 							else 
@@ -91,7 +91,7 @@ public class TransformCarrotControl : MonoBehaviour
 								{
 									newPos.y = item.transform.position.y + 0.15f;
 								}
-								item.ChangeItemType(InteractItemType.carrot);
+								item.ChangeItemType(InteractItemType.Carrot);
 								item.transform.position = newPos;
 								yield return new WaitForSeconds(0.08f);
 							}

@@ -52,7 +52,7 @@ public class TransformMissileControl : MonoBehaviour
 							// Only obstacles ahead of the player in z are targeted.
 							if(item.gameObject.transform.position.z > transform.position.z && item != null)
 							{
-								AudioController.Instance.Play(SoundID.missile);
+								AudioController.Instance.Play(SoundID.Missile);
 								Vector3 vec3;
 								if(!isPetMissile)
 								{
@@ -67,7 +67,7 @@ public class TransformMissileControl : MonoBehaviour
 									vec3 = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z + 0.7f);
 								}
 								ScenceInteractItem si = ScenceInteractObjectManager.Instance.CreatItem
-									(InteractItemType.missile, vec3, -1);
+									(InteractItemType.Missile, vec3, -1);
 								GameObject obj = si.gameObject;
 								obj.AddComponent<MissileFlyControl>().FollowMove(item, 0.0025f);
 								temp ++;

@@ -51,7 +51,7 @@ public class TransformSwordControl : MonoBehaviour
 						{
 							if(item.gameObject.transform.position.z > transform.position.z)
 							{
-								AudioController.Instance.Play(SoundID.missile);
+								AudioController.Instance.Play(SoundID.Missile);
 								Vector3 vec3 = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z + 0.6f);
 								ScenceInteractItem si = ScenceInteractObjectManager.Instance.CreatItem
 									(InteractItemType.sword, vec3, -1);
