@@ -100,9 +100,17 @@ public class TransformCarrotControl : MonoBehaviour
 				}
 			}
 		}
-		// Time grows 0.2 per scan but is never compared with existTime here.
+		// Time grows 0.2 per scan; past existTime the power ends.
 		isStart = false;
 		time += 0.2f;
+		if(time > existTime)
+		{
+			if(effectObj)
+			{
+				Destroy(effectObj);
+			}
+			Destroy(this);
+		}
 	}
 	
 	/// <summary>

@@ -26,7 +26,8 @@ public class TransformPowerControl : MonoBehaviour
 		                                {
 			effectObj = o;
 		});
-		// Scans every 0.05 seconds, so items in range are rolled again on most ticks.
+		// Scans every 0.05 seconds, so items in range are rolled again on most ticks; it ends after
+		// existTime.
 		InvokeRepeating("OnUpdate", 0f, 0.05f);
 	}
 	
@@ -93,6 +94,15 @@ public class TransformPowerControl : MonoBehaviour
 			}
 		}
 		isStart = false;
+		time += 0.05f;
+		if(time > existTime)
+		{
+			if(effectObj)
+			{
+				Destroy(effectObj);
+			}
+			Destroy(this);
+		}
 	}
 	
 	/// <summary>

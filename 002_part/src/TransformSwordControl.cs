@@ -25,7 +25,7 @@ public class TransformSwordControl : MonoBehaviour
 		                                {
 			effectObj = o;
 		});
-		// Nothing here ends the repeat, so strikes continue while the component exists.
+		// Strikes repeat until existTime has passed.
 		InvokeRepeating ("ProduceMissle", 0, 0.3f);
 	}
 	
@@ -74,6 +74,15 @@ public class TransformSwordControl : MonoBehaviour
 				}
 				findNullNum ++;
 			}
+		}
+		time += 0.3f;
+		if(time > existTime)
+		{
+			if(effectObj)
+			{
+				Destroy(effectObj);
+			}
+			Destroy(this);
 		}
 	}
 	
