@@ -118,6 +118,13 @@ namespace UnityEngine
 
 		internal void Remove(Component c) { components.Remove(c); }
 
+		/// <summary>Marks the object and its components destroyed without sending anything.</summary>
+		internal void Drop()
+		{
+			destroyed = true;
+			components.ForEach(c => c.destroyed = true);
+		}
+
 		internal override void DestroyNow()
 		{
 			destroyed = true;
