@@ -183,6 +183,23 @@ public class GameTests : GameWorld
 	}
 
 	[Fact]
+	public void OtherPowerUpsAddTheirControls()
+	{
+		ScenceInteractItem barrel = Lay(InteractItemType.barrel, 15f, 0f, 3f);
+		Lay(InteractItemType.fall, 1f);
+		Lay(InteractItemType.strongShield, 2f);
+		Lay(InteractItemType.EnergyProp, 3f);
+		Run(0.6f);
+		Assert.Equal(InteractItemType.gold, barrel.InnerData.type);
+		Assert.Equal(InteractItemType.cloak, pb.GetComponent<ShieldControl>().ControlType);
+		Assert.Equal(1, GlobalEvent.Instance.TaskProgress[TaskData.eTaskConditionType.Tough]);
+		Assert.Equal("EnergyUp", Hud(UIEventType.ShowGameTip));
+		Assert.NotNull(pb.GetComponent<EnergyUpControl>());
+		Run(5f);
+		Assert.Null(pb.GetComponent<EnergyUpControl>());
+	}
+
+	[Fact]
 	public void SpeedUpMovesThePlayerAhead()
 	{
 		Lay(InteractItemType.upSpeed, 1f).InnerData.simpleData = "10";

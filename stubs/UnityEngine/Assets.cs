@@ -1,6 +1,6 @@
 // Stand-in for Unity's assets and services: Animation, Skybox, Material, audio, TextAsset,
 // Resources, PlayerPrefs and Debug; not Unity's code. Nothing is drawn or heard: an Animation only
-// records the clip it plays, an AudioSource the clip it plays, and art loads as a blank placeholder.
+// records the clip it plays, an AudioSource keeps its clip, and art loads as a blank placeholder.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,9 +41,8 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public bool loop;
-		public bool isPlaying { get; private set; }
 
-		public void Play() { isPlaying = clip; }
+		public void Play() { }
 	}
 
 	public class TextAsset : Object
@@ -76,7 +75,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue = 0) { return values.TryGetValue(key, out object v) ? (int)v : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static float GetFloat(string key, float defaultValue = 0f) { return values.TryGetValue(key, out object v) ? (float)v : defaultValue; }
-		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static void DeleteAll() { values.Clear(); }
 	}
 
