@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public static class SaveDataManager
 {
-	public static int CurrentRoleID { get { return PlayerPrefs.GetInt("CurrentRoleID", 1); } set { PlayerPrefs.SetInt("CurrentRoleID", value); } }
+	public static int CurrentRoleID { get { return PlayerPrefs.GetInt("CurrentRoleID", 1); } }
 	// 0 为没有接力角色
 	public static int RelayRoleID { get { return PlayerPrefs.GetInt("RelayRoleID", 0); } }
 	public static int TigerPurifyFinish { get { return PlayerPrefs.GetInt("TigerPurifyFinish"); } set { PlayerPrefs.SetInt("TigerPurifyFinish", value); } }

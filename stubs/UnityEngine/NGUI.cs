@@ -1,5 +1,5 @@
 // Stand-in for NGUI's widgets and tweener (global namespace, as in a Unity project); not NGUI's
-// code. Nothing is drawn: a sprite keeps its name, a label its text, a tweener its factor.
+// code. Nothing is drawn: a sprite keeps its name, a label its text; a tweener only plays.
 using UnityEngine;
 
 public class UISprite : MonoBehaviour
@@ -14,14 +14,6 @@ public class UILabel : MonoBehaviour
 
 public class UITweener : MonoBehaviour
 {
-	public float duration = 1f;
-	public float tweenFactor;
-
-	public void ResetToBeginning() { tweenFactor = 0f; }
+	public void ResetToBeginning() { }
 	public void Play() { enabled = true; }
-
-	void Update()
-	{
-		tweenFactor = Mathf.Clamp01(tweenFactor + Time.deltaTime / duration);
-	}
 }

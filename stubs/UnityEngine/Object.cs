@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum SendMessageOptions { DontRequireReceiver }
 
 	public class Object
 	{
@@ -49,7 +49,7 @@ namespace UnityEngine
 		public bool activeSelf = true;
 		public Transform transform { get; private set; }
 
-		public GameObject(string name = "New Game Object")
+		public GameObject(string name)
 		{
 			this.name = name;
 			transform = AddComponent<Transform>();
@@ -92,19 +92,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls the method of that name on every MonoBehaviour of the object.</summary>
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
-			bool received = false;
 			foreach (Component c in components.ToArray())
 			{
 				if (c is MonoBehaviour && !c.destroyed)
 				{
-					received |= Host.Call(c, methodName, value);
+					Host.Call(c, methodName, value);
 				}
-			}
-			if (!received && options == SendMessageOptions.RequireReceiver)
-			{
-				Debug.Log("SendMessage " + methodName + " has no receiver!");
 			}
 		}
 
