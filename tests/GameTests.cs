@@ -97,10 +97,27 @@ public class GameTests : GameWorld
 		Assert.Equal(13, pb.CurrentState);
 
 		pb.SetState((long)GameStatus.SPEED);
+		ScenceInteractItem barrel = Lay(InteractItemType.barrel, 10f, 0f, 3f);
 		ScenceInteractItem box = Lay(InteractItemType.rainbowBox, 1f);
-		Run(0.3f);
+		Vector3 spot = box.transform.position;
+		for (int i = 0; i < 10 && box.collider.enabled; i++)
+		{
+			Run(0.02f);
+		}
 		Assert.Equal(13, pb.CurrentState);
 		Assert.False(box.collider.enabled);
+		ScenceInteractItem left = Physics.OverlapSphere(spot, 0f, 1 << 10)[0].GetComponent<ScenceInteractItem>();
+		Run(1f);
+		Assert.False(left);
+		Assert.True(left.InnerData.type switch
+		{
+			InteractItemType.Magnet => pb.GetComponent<MagnetControl>(),
+			InteractItemType.energyDetect => pb.GetComponent<EnergyDetectControl>(),
+			InteractItemType.Shield or InteractItemType.strongShield => pb.GetComponent<ShieldControl>(),
+			InteractItemType.EnergyProp => pb.GetComponent<EnergyUpControl>(),
+			InteractItemType.fall => barrel.InnerData.type == InteractItemType.gold,
+			_ => Hud(UIEventType.ShowLogoEffect) == "加速前进",
+		});
 	}
 
 	[Fact]
@@ -141,6 +158,20 @@ public class GameTests : GameWorld
 		Run(0.5f);
 		Assert.Null(pb.GetComponent<ChainControl>());
 		Assert.InRange(pb.transform.position.y, 2.9f, 3.1f);
+
+		GameObject camera = RuntimeGlobalValue.FollowCameraObj;
+		ScenceInteractItem shot = Lay(InteractItemType.cameraControl, 1f);
+		shot.InnerData.param = Path(0f, new[] { 0f, 5f, 0f }, new[] { 0f, 5f, 5f });
+		Vector3 end = shot.transform.position + new Vector3(0f, 5f, 5f);
+		Run(0.3f);
+		for (int i = 0; i < 150 && camera.GetComponent<CameraControl>(); i++)
+		{
+			Run(0.02f);
+		}
+		Assert.Null(camera.GetComponent<CameraControl>());
+		Assert.InRange(Vector3.Distance(end, camera.transform.position), 0f, 0.01f);
+		Run(0.02f);
+		Assert.InRange(Vector3.Distance(pb.transform.position + new Vector3(0f, 2f, -4f), camera.transform.position), 0f, 0.2f);
 	}
 
 	[Fact]
