@@ -43,6 +43,9 @@ public class PowerUpTests : GameWorld
 	public void CarrotTransformTurnsAnObstacleIntoACarrotThenEnds()
 	{
 		ScenceInteractItem barrel = Lay(InteractItemType.barrel, 2f);
+		GameObject post = new GameObject("post") { layer = 10 };
+		post.AddComponent<Collider>();
+		post.transform.position = pb.transform.position + new Vector3(2f, 0f, 1f);
 		pb.gameObject.AddComponent<TransformCarrotControl>();
 		Run(0.06f);
 		Assert.Equal(InteractItemType.Carrot, barrel.InnerData.type);

@@ -44,13 +44,12 @@ public class TransformCarrotControl : MonoBehaviour
 		int UIlayerMask = 1 << 10;
 		
 		Collider[] colliders = Physics.OverlapSphere(transform.position, radius, UIlayerMask);
-		// Sorts hits by z so the nearest are changed first; every hit is assumed to carry a
-		// ScenceInteractItem.
+		// Sorts hits by z so the nearest are changed first.
 		for(int i=0; i<colliders.Length; i++)
 		{
 			for(int j=i; j<colliders.Length; j++)
 			{
-				if(colliders[i].GetComponent<ScenceInteractItem>().gameObject.transform.position.z > colliders[j].GetComponent<ScenceInteractItem>().gameObject.transform.position.z)
+				if(colliders[i].gameObject.transform.position.z > colliders[j].gameObject.transform.position.z)
 				{
 					Collider temp = colliders[i];
 					colliders[i] = colliders[j];
