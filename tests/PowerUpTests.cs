@@ -74,11 +74,25 @@ public class PowerUpTests : GameWorld
 		Assert.Null(pb.GetComponent<TransformSwordControl>());
 	}
 
-	[Fact]
-	public void WheelFliesTheRobotAlongItsPath()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void WheelFliesTheRobotAlongItsPath(bool sprint)
 	{
+		// A shield or a sprint taken before the wheel runs out during the flight.
+		if (sprint)
+		{
+			pb.gameObject.AddComponent<StartSprintControl>();
+		}
+		else
+		{
+			pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.harden;
+		}
+		Run(4.6f);
 		Lay(InteractItemType.wheel, 1f).InnerData.param = Path(1f, new[] { 0f, 2f, 3f }, new[] { 0f, 2f, 10f });
 		Run(0.5f);
+		Assert.Null(pb.GetComponent<ShieldControl>());
+		Assert.Null(pb.GetComponent<StartSprintControl>());
 		Assert.NotNull(pb.transform.Find("role_01_robot"));
 		Assert.Equal((long)GameStatus.TRANSFLY, pb.CurrentState);
 		Assert.True(Endless.invincible);
@@ -108,11 +122,16 @@ public class PowerUpTests : GameWorld
 	public void SprintAddsSpeedAndInvincibilityUntilItEnds()
 	{
 		float speed = pb.PawnContorl.moveSpeed;
+		pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.cloak;
+		Run(1.5f);
 		pb.gameObject.AddComponent<StartSprintControl>();
 		Run(0.1f);
 		Assert.Equal(speed + 3, pb.PawnContorl.moveSpeed);
 		Assert.True(Endless.invincible);
-		Run(5f);
+		Run(4.6f);
+		Assert.Null(pb.GetComponent<ShieldControl>());
+		Assert.True(Endless.invincible);
+		Run(0.4f);
 		Assert.Equal(speed, pb.PawnContorl.moveSpeed);
 		Assert.False(Endless.invincible);
 

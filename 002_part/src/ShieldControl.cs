@@ -35,14 +35,18 @@ public class ShieldControl : MonoBehaviour
 	void Update()
 	{
 		time += Time.deltaTime;
-		// On expiry invincibility is cleared even if another effect still wants it.
+		// On expiry invincibility stays on while a sprint or robot flight is still running.
 		if(time > existTime)
 		{
 			if(effectObj)
 			{
 				Destroy(effectObj);
 			}
-			(GameFlow.Instance.GetState((long)GameStatus.ENDLESS) as G_EndlessMode).invincible = false;
+			if(GameFlow.Instance.LocalPlayerObj.GetComponent<StartSprintControl>() == null
+			   && GameFlow.Instance.LocalPlayerObj.GetComponent<TransformFlyControl>() == null)
+			{
+				(GameFlow.Instance.GetState((long)GameStatus.ENDLESS) as G_EndlessMode).invincible = false;
+			}
 			Destroy(this);
 		}
 	}

@@ -40,13 +40,17 @@ public class StartSprintControl : MonoBehaviour
 	void OnDestroy()
 	{
 		// Takes back the same 3 added in Start; a negative result is set to 3.
-		pb.PawnContorl.moveSpeed -= 3;
-		if(pb.PawnContorl.moveSpeed < 0)
+		if(pb)
 		{
-			pb.PawnContorl.moveSpeed = 3;
+			pb.PawnContorl.moveSpeed -= 3;
+			if(pb.PawnContorl.moveSpeed < 0)
+			{
+				pb.PawnContorl.moveSpeed = 3;
+			}
 		}
-		// Invincibility stays on while a ShieldControl is still running on the player.
-		if(GameFlow.Instance.LocalPlayerObj.GetComponent<ShieldControl>() == null)
+		// Invincibility stays on while a ShieldControl or robot flight is still running on the player.
+		if(!GameFlow.Instance.LocalPlayerObj || (GameFlow.Instance.LocalPlayerObj.GetComponent<ShieldControl>() == null
+		   && GameFlow.Instance.LocalPlayerObj.GetComponent<TransformFlyControl>() == null))
 		{
 			(GameFlow.Instance.GetState((long)GameStatus.ENDLESS) as G_EndlessMode).invincible = false;
 		}
