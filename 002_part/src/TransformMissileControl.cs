@@ -90,6 +90,10 @@ public class TransformMissileControl : MonoBehaviour
 				}
 				findNullNum ++;
 			}
+			else
+			{
+				findNullNum = 0;
+			}
 		}
 		time += 0.8f;
 		if(time > existTime)
@@ -123,10 +127,8 @@ public class TransformMissileControl : MonoBehaviour
 		EffectAssetManager.CreateEffect("fire_feidan", item.gameObject.transform, (o) =>
 		                                {
 			effectFire = o;
+			StartCoroutine("effectStart", effectFire);
 		});
-		// effectFire is set inside a callback, so it may still hold the previous effect or be null
-		// here.
-		StartCoroutine("effectStart", effectFire);
 		if(!isPetMissile)
 		{
 			UI_Main main = UIManager.Instance.GetUI(UIType.UI_Main) as UI_Main;

@@ -74,6 +74,10 @@ public class TransformSwordControl : MonoBehaviour
 				}
 				findNullNum ++;
 			}
+			else
+			{
+				findNullNum = 0;
+			}
 		}
 		time += 0.3f;
 		if(time > existTime)
