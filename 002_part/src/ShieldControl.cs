@@ -42,8 +42,8 @@ public class ShieldControl : MonoBehaviour
 			{
 				Destroy(effectObj);
 			}
-			if(GameFlow.Instance.LocalPlayerObj.GetComponent<StartSprintControl>() == null
-			   && GameFlow.Instance.LocalPlayerObj.GetComponent<TransformFlyControl>() == null)
+			if(!GameFlow.Instance.LocalPlayerObj || (GameFlow.Instance.LocalPlayerObj.GetComponent<StartSprintControl>() == null
+			   && GameFlow.Instance.LocalPlayerObj.GetComponent<TransformFlyControl>() == null))
 			{
 				(GameFlow.Instance.GetState((long)GameStatus.ENDLESS) as G_EndlessMode).invincible = false;
 			}
