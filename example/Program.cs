@@ -53,7 +53,7 @@ public static class Program
 		long state = flow.LocalPlayerObj.GetComponent<PlayerBehaviour>().CurrentState;
 		return string.Format("points {0}  distance {1}  tip {2}  player {3}",
 			main.eventLabels[(int)UIEventType.ShowPoints].text ?? "-",
-			main.eventLabels[(int)UIEventType.ShowDisctance].text ?? "-",
+			main.eventLabels[(int)UIEventType.ShowDistance].text ?? "-",
 			main.eventLabels[(int)UIEventType.ShowGameTip].text ?? "-",
 			state == (long)PlayerStateID.DEAD ? "DEAD" : state.ToString());
 	}

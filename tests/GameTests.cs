@@ -260,7 +260,7 @@ public class GameTests : GameWorld
 		BossBehaviour boss = pb.FightingBoss;
 		Assert.NotNull(boss);
 		Run(5f);
-		Assert.Equal("30", Hud(UIEventType.ShowDisctance));
+		Assert.Equal("30", Hud(UIEventType.ShowDistance));
 		Assert.Equal(3, SceneAssetManager.Instance.GetCacheCount(SceneData.SceneType.Boss));
 		Run(10.5f);
 		Assert.Equal((long)GameStatus.ENDLESS, flow.CurrentState);

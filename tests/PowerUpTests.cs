@@ -121,18 +121,18 @@ public class PowerUpTests : GameWorld
 	[Fact]
 	public void SprintAddsSpeedAndInvincibilityUntilItEnds()
 	{
-		float speed = pb.PawnContorl.moveSpeed;
+		float speed = pb.PawnControl.moveSpeed;
 		pb.gameObject.AddComponent<ShieldControl>().ControlType = InteractItemType.cloak;
 		Run(1.5f);
 		pb.gameObject.AddComponent<StartSprintControl>();
 		Run(0.1f);
-		Assert.Equal(speed + 3, pb.PawnContorl.moveSpeed);
+		Assert.Equal(speed + 3, pb.PawnControl.moveSpeed);
 		Assert.True(Endless.invincible);
 		Run(4.6f);
 		Assert.Null(pb.GetComponent<ShieldControl>());
 		Assert.True(Endless.invincible);
 		Run(0.4f);
-		Assert.Equal(speed, pb.PawnContorl.moveSpeed);
+		Assert.Equal(speed, pb.PawnControl.moveSpeed);
 		Assert.False(Endless.invincible);
 
 		pb.gameObject.AddComponent<StartSprintControl>();
@@ -140,7 +140,7 @@ public class PowerUpTests : GameWorld
 		flow.SetState((long)GameStatus.BOSS);
 		Run(0.1f);
 		Assert.Null(pb.GetComponent<StartSprintControl>());
-		Assert.Equal(speed, pb.PawnContorl.moveSpeed);
+		Assert.Equal(speed, pb.PawnControl.moveSpeed);
 	}
 
 	private static GameObject Tiger()

@@ -53,7 +53,7 @@ public class G_BaseMode : FSMState<GameFlow>
     public virtual IEnumerator OnEnterTransition(GameFlow owner) { yield return null; }
     public virtual IEnumerator OnExitTransition(GameFlow owner) { yield return null; }
     public static string boxEffectName;
-    public static string boxModeName;
+    public static string boxModelName;
 
     /// <summary>
     /// Credits one pickup to OneTurnData, plays its sound, spawns its effect and always destroys
@@ -98,19 +98,19 @@ public class G_BaseMode : FSMState<GameFlow>
                 GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.TotalCoin, 1);
                 break;
             case InteractItemType.energyBox:
-                // Only modelId 0, 1 and 2 choose a box model; any other id leaves boxModeName as
+                // Only modelId 0, 1 and 2 choose a box model; any other id leaves boxModelName as
                 // it was on the previous energy box, or null if none came before.
                 if (item.InnerData.modelId == 0)
                 {
-                    boxModeName = "TreasureBox_Energy_hong";
+                    boxModelName = "TreasureBox_Energy_hong";
                 }
                 else if (item.InnerData.modelId == 1)
                 {
-                    boxModeName = "TreasureBox_Energy_lan";
+                    boxModelName = "TreasureBox_Energy_lan";
                 }
                 else if (item.InnerData.modelId == 2)
                 {
-                    boxModeName = "TreasureBox_Energy_zi";
+                    boxModelName = "TreasureBox_Energy_zi";
                 }
                 Vector3 pos = item.transform.position;
                 
@@ -118,7 +118,7 @@ public class G_BaseMode : FSMState<GameFlow>
 				// item at (0, 0, 10) puts it at (0, 0.5, 11.5).
 				Vector3 posItem = new Vector3(pos.x, pos.y + 0.5f, pos.z + 1.5f);
 				
-                EffectAssetManager.CreateEffect(boxModeName, posItem, delegate(GameObject o)
+                EffectAssetManager.CreateEffect(boxModelName, posItem, delegate(GameObject o)
                 {
                 });
 
@@ -168,9 +168,9 @@ public class G_BaseMode : FSMState<GameFlow>
             || item.InnerData.type == InteractItemType.infinity_silver
             )
         {
-            int currentScroe = RewardAssetManager.Instance.CurrentScore();
-            GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.IfTotalScoreReach, currentScroe);
-            pb.EatCoin(item,currentScroe);
+            int currentScore = RewardAssetManager.Instance.CurrentScore();
+            GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.IfTotalScoreReach, currentScore);
+            pb.EatCoin(item,currentScore);
             Object.Destroy(item.gameObject);
         }
         else
@@ -192,15 +192,15 @@ public class G_BaseMode : FSMState<GameFlow>
         PathMoveControl.FlyOff(item.gameObject, true);
         // The spawned coin is not credited here; it is counted only when it reaches the player and
         // goes through OnGetPoint.
-        var pp = ScenceInteractObjectManager.Instance.CreatItem(InteractItemType.gold, item.gameObject.transform.position, -1);
+        var coin = ScenceInteractObjectManager.Instance.CreatItem(InteractItemType.gold, item.gameObject.transform.position, -1);
         
-        pp.gameObject.AddComponent<FlyObjControl>().FlyCoinMove(pb.gameObject.transform, 0.1f);
+        coin.gameObject.AddComponent<FlyObjControl>().FlyCoinMove(pb.gameObject.transform, 0.1f);
         GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.TotalKillNum, 1);
-          int currentScroe = RewardAssetManager.Instance.CurrentScore();
+          int currentScore = RewardAssetManager.Instance.CurrentScore();
            
-           UIManager.UIEventNotify(UIEventType.ShowPoints, currentScroe);
+           UIManager.UIEventNotify(UIEventType.ShowPoints, currentScore);
 
-        GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.IfTotalScoreReach, currentScroe);
+        GlobalEvent.NotifyTaskChanged(TaskData.eTaskConditionType.IfTotalScoreReach, currentScore);
     }
 
     /// <summary>
@@ -517,7 +517,7 @@ public class G_BaseMode : FSMState<GameFlow>
                 // A parsed value of 0 falls back to 4; text that does not parse as a float throws
                 // here, after the item has already been destroyed.
                 param = (param == 0 ? 4 : param);
-                pb.PawnContorl.MoveDefault(param);
+                pb.PawnControl.MoveDefault(param);
                 UIManager.UIEventNotify(UIEventType.ShowLogoEffect, "加速前进");
             }
         }

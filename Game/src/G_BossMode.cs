@@ -81,26 +81,26 @@ public class G_BossMode : G_BaseMode
                 PetBehaviour pet = pb.FollowPets[i];
                 if (pet != null)
                 {
-                    Vector3 param;
+                    Vector3 offset;
                     switch (i)
                     {
                         case 0:
-                            param = new Vector3(0, 1f, -0.5f);
+                            offset = new Vector3(0, 1f, -0.5f);
                             break;
                         case 1:
-                            param = new Vector3(0, 1.4f, -0.5f);
+                            offset = new Vector3(0, 1.4f, -0.5f);
                             break;
                         case 2:
-                            param = new Vector3(0, 1f, -0.8f);
+                            offset = new Vector3(0, 1f, -0.8f);
                             break;
                         case 3:
-                            param = new Vector3(0, 1.4f, -0.8f);
+                            offset = new Vector3(0, 1.4f, -0.8f);
                             break;
                         default:
-                            param = new Vector3(0, 1f, -0.5f);
+                            offset = new Vector3(0, 1f, -0.5f);
                             break;
                     }
-                    pet.SetFollow(pb, param, 0);
+                    pet.SetFollow(pb, offset, 0);
                 }
             }
         }
@@ -108,10 +108,10 @@ public class G_BossMode : G_BaseMode
         FollowCameraBase.SetCamera_Boss(pb.transform);
         // Distance actually run, driving the on-screen counter and compared against loaded length
         // in Run.
-        pb.PawnContorl.OnMoveDelta = delegate (Vector3 v)
+        pb.PawnControl.OnMoveDelta = delegate (Vector3 v)
         {
             this.overrunDistance += v.magnitude;
-            UIManager.UIEventNotify(UIEventType.ShowDisctance, overrunDistance);
+            UIManager.UIEventNotify(UIEventType.ShowDistance, overrunDistance);
         };
         AudioController.Instance.Play(SoundID.Sfx1806_Boss, true);
     }

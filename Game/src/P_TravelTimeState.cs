@@ -14,6 +14,6 @@ public class P_TravelTimeState : FSMState<PlayerBehaviour>
 
 	public override void Run(PlayerBehaviour owner)
 	{
-		owner.PawnContorl.MoveDefault(speed * Time.deltaTime);
+		owner.PawnControl.MoveDefault(speed * Time.deltaTime);
 	}
 }

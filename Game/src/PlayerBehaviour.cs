@@ -26,7 +26,7 @@ public class PlayerBehaviour : UnitBehaviour
 
 	public override long CurrentState { get { return this.fsm.CurrentState; } }
 
-	public PawnControl PawnContorl { get { return GetComponent<PawnControl>(); } }
+	public PawnControl PawnControl { get { return GetComponent<PawnControl>(); } }
 
 	public void SetState(long id)
 	{

@@ -20,7 +20,7 @@ public class StartSprintControl : MonoBehaviour
 				effectObj = o;
 			});
 			pb = GameFlow.Instance.LocalPlayerObj.GetComponent<PlayerBehaviour>();
-			pb.PawnContorl.moveSpeed += 3;
+			pb.PawnControl.moveSpeed += 3;
 		}
 	}
 	
@@ -42,10 +42,10 @@ public class StartSprintControl : MonoBehaviour
 		// Takes back the same 3 added in Start; a negative result is set to 3.
 		if(pb)
 		{
-			pb.PawnContorl.moveSpeed -= 3;
-			if(pb.PawnContorl.moveSpeed < 0)
+			pb.PawnControl.moveSpeed -= 3;
+			if(pb.PawnControl.moveSpeed < 0)
 			{
-				pb.PawnContorl.moveSpeed = 3;
+				pb.PawnControl.moveSpeed = 3;
 			}
 		}
 		// Invincibility stays on while a ShieldControl or robot flight is still running on the player.

@@ -41,9 +41,9 @@ public class TransformCarrotControl : MonoBehaviour
 	IEnumerator changeCarrot()
 	{
 		// Scans layer 10 only.
-		int UIlayerMask = 1 << 10;
+		int itemLayerMask = 1 << 10;
 		
-		Collider[] colliders = Physics.OverlapSphere(transform.position, radius, UIlayerMask);
+		Collider[] colliders = Physics.OverlapSphere(transform.position, radius, itemLayerMask);
 		// Sorts hits by z so the nearest are changed first.
 		for(int i=0; i<colliders.Length; i++)
 		{

@@ -26,17 +26,17 @@ public class TransformMissileControl : MonoBehaviour
 		                                {
 			effectObj = o;
 		});
-		InvokeRepeating ("ProduceMissle", 0, 0.8f);
+		InvokeRepeating ("ProduceMissile", 0, 0.8f);
 	}
 	
-	void ProduceMissle()
+	void ProduceMissile()
 	{
 		if(GameFlow.Instance.LocalPlayerObj)
 		{
-			int UIlayerMask = 1 << 10;
+			int itemLayerMask = 1 << 10;
 			
-			Collider[] colliders = Physics.OverlapSphere(transform.position, radius, UIlayerMask);
-			int temp = 0;
+			Collider[] colliders = Physics.OverlapSphere(transform.position, radius, itemLayerMask);
+			int hitNum = 0;
 			foreach(Collider c in colliders)
 			{
 				ScenceInteractItem item = c.GetComponent<ScenceInteractItem>();
@@ -70,7 +70,7 @@ public class TransformMissileControl : MonoBehaviour
 									(InteractItemType.Missile, vec3, -1);
 								GameObject obj = si.gameObject;
 								obj.AddComponent<MissileFlyControl>().FollowMove(item, 0.0025f);
-								temp ++;
+								hitNum ++;
 								monsterNum ++;
 								showScore(obj);
 							}
@@ -81,7 +81,7 @@ public class TransformMissileControl : MonoBehaviour
 			
 			// After five empty scans in a row the combo count resets, so bonus points restart at
 			// 450.
-			if(temp <= 0)
+			if(hitNum <= 0)
 			{
 				if(findNullNum >= 4)
 				{
@@ -122,9 +122,9 @@ public class TransformMissileControl : MonoBehaviour
 		}
 	}
 	
-	void showScore(GameObject item)
+	void showScore(GameObject missile)
 	{
-		EffectAssetManager.CreateEffect("fire_feidan", item.gameObject.transform, (o) =>
+		EffectAssetManager.CreateEffect("fire_feidan", missile.transform, (o) =>
 		                                {
 			effectFire = o;
 			StartCoroutine("effectStart", effectFire);

@@ -35,9 +35,9 @@ public class TransformPowerControl : MonoBehaviour
 	{
 		int rand = 0;
 		
-		int UIlayerMask = 1 << 10;
+		int itemLayerMask = 1 << 10;
 		
-		Collider[] colliders = Physics.OverlapSphere(transform.position, radius, UIlayerMask);
+		Collider[] colliders = Physics.OverlapSphere(transform.position, radius, itemLayerMask);
 		PlayerBehaviour pb = GameFlow.Instance.LocalPlayerObj.GetComponent<PlayerBehaviour>();
 		foreach(Collider c in colliders)
 		{

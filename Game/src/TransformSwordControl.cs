@@ -26,17 +26,17 @@ public class TransformSwordControl : MonoBehaviour
 			effectObj = o;
 		});
 		// Strikes repeat until existTime has passed.
-		InvokeRepeating ("ProduceMissle", 0, 0.3f);
+		InvokeRepeating ("ProduceSword", 0, 0.3f);
 	}
 	
-	void ProduceMissle()
+	void ProduceSword()
 	{
 		if(GameFlow.Instance.LocalPlayerObj)
 		{
-			int UIlayerMask = 1 << 10;
+			int itemLayerMask = 1 << 10;
 			
-			Collider[] colliders = Physics.OverlapSphere(transform.position, radius, UIlayerMask);
-			int temp = 0;
+			Collider[] colliders = Physics.OverlapSphere(transform.position, radius, itemLayerMask);
+			int hitNum = 0;
 			foreach(Collider c in colliders)
 			{
 				ScenceInteractItem item = c.GetComponent<ScenceInteractItem>();
@@ -55,7 +55,7 @@ public class TransformSwordControl : MonoBehaviour
 								Vector3 vec3 = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z + 0.6f);
 								ScenceInteractItem si = ScenceInteractObjectManager.Instance.CreatItem
 									(InteractItemType.sword, vec3, -1);
-								temp ++;
+								hitNum ++;
 								monsterNum ++;
 								showScore(item);
 							}
@@ -65,7 +65,7 @@ public class TransformSwordControl : MonoBehaviour
 			}
 			
 			// After five empty scans in a row the combo count resets.
-			if(temp <= 0)
+			if(hitNum <= 0)
 			{
 				if(findNullNum >= 4)
 				{

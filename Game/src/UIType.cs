@@ -8,5 +8,5 @@ public enum UIEventType
 	ShowPoints,		//分数
 	ShowGameTip,	//提示
 	ShowLogoEffect,	//标语
-	ShowDisctance,	//距离
+	ShowDistance,	//距离
 }
