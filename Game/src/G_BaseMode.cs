@@ -513,7 +513,7 @@ public class G_BaseMode : FSMState<GameFlow>
             }
             else
             {
-                float param = float.Parse(item.InnerData.simpleData.ToString());
+                float param = float.Parse(item.InnerData.simpleData);
                 // A parsed value of 0 falls back to 4; text that does not parse as a float throws
                 // here, after the item has already been destroyed.
                 param = (param == 0 ? 4 : param);

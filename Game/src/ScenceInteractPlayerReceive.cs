@@ -7,7 +7,6 @@ using UnityEngine;
 public class ScenceInteractPlayerReceive : MonoBehaviour {
 
 	void OnFarawayScenceInteractItem(ScenceInteractItem scenceInteractItem) {
-		GameCommon.InteractItemType interactType = scenceInteractItem.InnerData.type;
 		UnitBehaviour selfUnitBeh = gameObject.GetComponent<UnitBehaviour>();
 		if (selfUnitBeh.CurrentState == (long)PlayerStateID.DEAD) {
 			return;

@@ -53,8 +53,7 @@ public class TransformSwordControl : MonoBehaviour
 							{
 								AudioController.Instance.Play(SoundID.Missile);
 								Vector3 vec3 = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z + 0.6f);
-								ScenceInteractItem si = ScenceInteractObjectManager.Instance.CreatItem
-									(InteractItemType.sword, vec3, -1);
+								ScenceInteractObjectManager.Instance.CreatItem(InteractItemType.sword, vec3, -1);
 								hitNum ++;
 								monsterNum ++;
 								showScore(item);

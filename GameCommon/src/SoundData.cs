@@ -25,7 +25,7 @@ namespace GameCommon
 		
 		protected override IDataCell Deserialize(string json)
 		{
-			var jsonData = (MiniJSON.JsonDecode(json)) as Hashtable;
+			var jsonData = MiniJSON.JsonDecode(json) as Hashtable;
 			if (jsonData.ContainsKey("RoleID"))
 				this.RoleID = Utility.StringToInt32(jsonData["RoleID"].ToString());
 			if(jsonData.ContainsKey("SoundID"))

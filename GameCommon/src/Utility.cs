@@ -56,27 +56,22 @@ namespace GameCommon
 			var tType = typeof(T);
 			if (tType == typeof(int))
 			{
-				defaultValue = (int)defaultValue;
 				retVal = StringToInt32(val, (int)defaultValue);
 			}
 			else if (tType == typeof(uint))
 			{
-				defaultValue = (uint)defaultValue;
 				retVal = StringToUInt32(val, (uint)defaultValue);
 			}
 			else if (tType == typeof(float))
 			{
-				defaultValue = (float)defaultValue;
 				retVal = StringToSingle(val, (float)defaultValue);
 			}
 			else if (tType == typeof(bool))
 			{
-				defaultValue = (bool)defaultValue;
 				retVal = StringToBoolean(val, (bool)defaultValue);
 			}
 			else if (tType == typeof(string))
 			{
-				defaultValue = (string)defaultValue;
 				retVal = StringToString(val, (string)defaultValue);
 			}
 			else
